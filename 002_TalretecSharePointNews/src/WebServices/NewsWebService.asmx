@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Talretec.SharePoint.News.WebServices.NewsWebService, Talretec.SharePoint.News" %>

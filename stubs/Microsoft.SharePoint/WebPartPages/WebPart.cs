@@ -1,0 +1,78 @@
+// Stand-in of SharePoint's WebPartPages: the WebPart base class and the attributes that the news
+// web parts put on their settings.
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Microsoft.SharePoint.WebPartPages
+{
+    public class WebPart : System.Web.UI.WebControls.WebParts.WebPart
+    {
+        /// <summary>
+        /// The localized text of a resource key; a web part overrides it.
+        /// </summary>
+        public virtual string LoadResource(string id)
+        {
+            return id;
+        }
+
+        /// <summary>
+        /// Control's own collection: Mono's Part hides it behind one that is never rendered.
+        /// </summary>
+        public override ControlCollection Controls
+        {
+            get
+            {
+                EnsureChildControls();
+                return base.Controls;
+            }
+        }
+
+        /// <summary>
+        /// Mono's WebPart throws here, and a Panel reads it when it renders.
+        /// </summary>
+        public override ContentDirection Direction
+        {
+            get { return ContentDirection.NotSet; }
+            set { }
+        }
+    }
+
+    public enum Storage
+    {
+        None,
+        Personal,
+        Shared
+    }
+
+    [AttributeUsage(AttributeTargets.Property)]
+    public sealed class WebPartStorageAttribute : Attribute
+    {
+        public WebPartStorageAttribute(Storage storage)
+        {
+            Storage = storage;
+        }
+
+        public Storage Storage { get; private set; }
+    }
+
+    /// <summary>
+    /// The resource keys of a setting's name, category and description in the tool pane.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public sealed class ResourcesAttribute : Attribute
+    {
+        public ResourcesAttribute(string nameKey, string categoryKey, string descriptionKey)
+        {
+            NameKey = nameKey;
+            CategoryKey = categoryKey;
+            DescriptionKey = descriptionKey;
+        }
+
+        public string NameKey { get; private set; }
+
+        public string CategoryKey { get; private set; }
+
+        public string DescriptionKey { get; private set; }
+    }
+}
