@@ -1,6 +1,7 @@
 // Stand-in of SharePoint's WebPartPages: the WebPart base class and the attributes that the news
 // web parts put on their settings.
 using System;
+using System.Reflection.Emit;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -8,6 +9,21 @@ namespace Microsoft.SharePoint.WebPartPages
 {
     public class WebPart : System.Web.UI.WebControls.WebParts.WebPart
     {
+        /// <summary>
+        /// Control.Controls called without a virtual dispatch: the collection that is rendered.
+        /// </summary>
+        private static readonly Func<Control, ControlCollection> controlsOfControl = ControlsOfControl();
+
+        private static Func<Control, ControlCollection> ControlsOfControl()
+        {
+            DynamicMethod method = new DynamicMethod("ControlsOfControl", typeof(ControlCollection), new[] { typeof(Control) }, typeof(WebPart), true);
+            ILGenerator il = method.GetILGenerator();
+            il.Emit(OpCodes.Ldarg_0);
+            il.Emit(OpCodes.Call, typeof(Control).GetProperty("Controls").GetGetMethod());
+            il.Emit(OpCodes.Ret);
+            return (Func<Control, ControlCollection>)method.CreateDelegate(typeof(Func<Control, ControlCollection>));
+        }
+
         /// <summary>
         /// The localized text of a resource key; a web part overrides it.
         /// </summary>
@@ -17,14 +33,15 @@ namespace Microsoft.SharePoint.WebPartPages
         }
 
         /// <summary>
-        /// Control's own collection: Mono's Part hides it behind one that is never rendered.
+        /// Mono's Part hides Control's collection behind one that is never rendered, and code
+        /// that Mono compiles (pages, views) calls Part's.
         /// </summary>
         public override ControlCollection Controls
         {
             get
             {
                 EnsureChildControls();
-                return base.Controls;
+                return controlsOfControl(this);
             }
         }
 
