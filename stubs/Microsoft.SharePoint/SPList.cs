@@ -135,7 +135,6 @@ namespace Microsoft.SharePoint
 
         internal string Text(string fieldName)
         {
-            list.FieldType(fieldName);
             return (string)element.Attribute(fieldName);
         }
     }
