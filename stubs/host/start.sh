@@ -8,7 +8,7 @@ root=$(cd "$(dirname "$0")/../.." && pwd)
 port=${NEWS_PORT:-8080}
 site=$(mktemp -d)
 trap 'exit 143' INT TERM
-trap 'kill $(jobs -p) 2>/dev/null; rm -rf "$site"' EXIT
+trap 'kill $(jobs -p) 2>/dev/null; wait; rm -rf "$site"' EXIT
 
 dotnet build "$root/002_TalretecSharePointNews" -nologo -v q -nodeReuse:false
 mkdir -p "$site/bin" "$site/_CONTROLTEMPLATES/Talretec_News" "$site/_layouts/Talretec_News" "$site/Resources"
