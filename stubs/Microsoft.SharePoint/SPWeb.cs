@@ -53,7 +53,8 @@ namespace Microsoft.SharePoint
             XElement where = caml.Element("Where");
             if (where != null)
             {
-                items = items.Where(item => Caml.Matches(where.Elements().Single(), item));
+                XElement condition = where.Elements().Single();
+                items = items.Where(item => Caml.Matches(condition, item));
             }
             XElement orderBy = caml.Element("OrderBy");
             if (orderBy != null)
