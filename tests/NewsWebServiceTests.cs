@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using Talretec.SharePoint.News.Utilities.Item;
 using Talretec.SharePoint.News.WebServices;
@@ -32,7 +33,7 @@ namespace Talretec.SharePoint.News.Tests
         }
 
         [Fact]
-        public void GetNewsByIdGivesNullsWhereTheItemHasNoValue()
+        public void NewsKeepsNoValueWhereTheItemOrTheQueryRowHasNone()
         {
             Data.News news = service.GetNewsById(HomeWeb, HomeNewsList, 5);
 
@@ -40,6 +41,14 @@ namespace Talretec.SharePoint.News.Tests
             Assert.Null(news.Summary);
             Assert.Null(news.Content);
             Assert.Null(news.Image);
+
+            DataTable rows = new DataTable();
+            foreach (string column in new[] { "WebId", "ListId", "ID", "Title", "NewsDate" })
+            {
+                rows.Columns.Add(column);
+            }
+            rows.Rows.Add(HomeWeb.ToString(), HomeNewsList.ToString(), "5", "Cafeteria menu", "");
+            Assert.Equal(DateTime.MinValue, new Data.News(rows.Rows[0]).Date);
         }
 
         [Fact]

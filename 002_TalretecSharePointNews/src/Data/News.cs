@@ -121,8 +121,8 @@ namespace Talretec.SharePoint.News.Data
         /// </summary>
         public DateTime Date
         {
-            // Left at DateTime.MinValue when NewsDate is missing, so callers should treat that
-            // value as having no date.
+            // Left at DateTime.MinValue when NewsDate is missing or empty, so callers should treat
+            // that value as having no date.
             get { return date; }
             set { date = value; }
         }
@@ -225,8 +225,8 @@ namespace Talretec.SharePoint.News.Data
                 content = (string)newsRow["NewsContent"];
             }
 
-            // Vérification de la présence de la date
-            if (newsRow.Table.Columns.Contains("NewsDate"))
+            // Vérification de la présence de la date, une date vide gardant la date minimum
+            if (newsRow.Table.Columns.Contains("NewsDate") && !string.IsNullOrEmpty(newsRow["NewsDate"] as string))
             {
                 // Recupération de la date
                 date = DateTime.Parse((string)newsRow["NewsDate"]);

@@ -56,20 +56,19 @@ namespace Talretec.SharePoint.News.Utilities.Item
         /// <returns>Nouvelle</returns>
         public static SPListItem GetNewsById(Guid webId, Int32 newsId)
         {
-            //Instanciation du site
-            using (SPSite site = new SPSite(SPContext.Current.Site.ID))
-            {
-                // Instanciation du site web
-                using (SPWeb web = site.OpenWeb(webId))
-                {
-                    // Looks the list up by its title "News" in the given web; a web with no such
-                    // list makes the indexer throw.
-                    SPList list = web.Lists[SPListItemNewsUtility.LIST_NAME];
+            // Site de la requête: SharePoint le ferme à la fin de la requête, avec le site web
+            // ouvert ici, de sorte que la nouvelle retournée reste utilisable jusque-là
+            SPSite site = SPContext.Current.Site;
 
-                    // Récupération de la nouvelle par ID
-                    return list.GetItemById(newsId);
-                }
-            }
+            // Instanciation du site web
+            SPWeb web = site.OpenWeb(webId);
+
+            // Looks the list up by its title "News" in the given web; a web with no such
+            // list makes the indexer throw.
+            SPList list = web.Lists[SPListItemNewsUtility.LIST_NAME];
+
+            // Récupération de la nouvelle par ID
+            return list.GetItemById(newsId);
         }
 
         /// <summary>
@@ -81,20 +80,19 @@ namespace Talretec.SharePoint.News.Utilities.Item
         /// <returns>Nouvelle</returns>
         public static SPListItem GetNewsById(Guid webId, Guid listId, Int32 newsId)
         {
-            //Instanciation du site
-            using (SPSite site = new SPSite(SPContext.Current.Site.ID))
-            {
-                // Instanciation du site web
-                using (SPWeb web = site.OpenWeb(webId))
-                {
-                    // Looks the list up by Guid, so renaming the list does not affect this
-                    // overload.
-                    SPList list = web.Lists[listId];
+            // Site de la requête: SharePoint le ferme à la fin de la requête, avec le site web
+            // ouvert ici, de sorte que la nouvelle retournée reste utilisable jusque-là
+            SPSite site = SPContext.Current.Site;
 
-                    // Récupération de la nouvelle par ID
-                    return list.GetItemById(newsId);
-                }
-            }
+            // Instanciation du site web
+            SPWeb web = site.OpenWeb(webId);
+
+            // Looks the list up by Guid, so renaming the list does not affect this
+            // overload.
+            SPList list = web.Lists[listId];
+
+            // Récupération de la nouvelle par ID
+            return list.GetItemById(newsId);
         }
 
         /// <summary>
