@@ -10,12 +10,12 @@ site=$(mktemp -d)
 trap 'exit 143' INT TERM
 trap 'kill $(jobs -p) 2>/dev/null; wait; rm -rf "$site"' EXIT
 
-dotnet build "$root/002_TalretecSharePointNews" -nologo -v q -nodeReuse:false
+dotnet build "$root/Talretec.SharePoint.News" -nologo -v q -nodeReuse:false
 mkdir -p "$site/bin" "$site/_CONTROLTEMPLATES/Talretec_News" "$site/_layouts/Talretec_News" "$site/Resources"
-cp "$root"/002_TalretecSharePointNews/bin/Debug/net48/*.dll "$site/bin/"
-cp "$root"/002_TalretecSharePointNews/src/WebParts/*/*.ascx "$site/_CONTROLTEMPLATES/Talretec_News/"
-cp "$root"/002_TalretecSharePointNews/src/WebServices/NewsWebService.asmx "$site/_layouts/Talretec_News/"
-cp "$root"/002_TalretecSharePointNews/src/Resources/*.resx "$site/Resources/"
+cp "$root"/Talretec.SharePoint.News/bin/Debug/net48/*.dll "$site/bin/"
+cp "$root"/Talretec.SharePoint.News/WebParts/*/*.ascx "$site/_CONTROLTEMPLATES/Talretec_News/"
+cp "$root"/Talretec.SharePoint.News/WebServices/NewsWebService.asmx "$site/_layouts/Talretec_News/"
+cp "$root"/Talretec.SharePoint.News/Resources/*.resx "$site/Resources/"
 cp "$root"/stubs/content.xml "$root"/stubs/host/web.config "$root"/stubs/host/*.aspx "$site/"
 sed "s|@PORT@|$port|; s|@SITE@|$site|g" "$root/stubs/host/nginx.conf" > "$site/nginx.conf"
 
