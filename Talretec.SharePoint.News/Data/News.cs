@@ -236,7 +236,7 @@ namespace Talretec.SharePoint.News.Data
             if (newsRow.Table.Columns.Contains("NewsImage"))
             {
                 // Recupération dune image
-                image = ((string)newsRow["NewsImage"]).ToString().Split(',')[0];
+                image = ((string)newsRow["NewsImage"]).Split(',')[0];
             }
         }
     }

@@ -101,7 +101,7 @@ namespace Talretec.SharePoint.News.WebParts.NewsDetailsWebPart
         public override string LoadResource(String id)
         {
             //Récupération de la langue du site, sinon 1033
-            uint lcid = (uint)(SPContext.Current.Web != null ? SPContext.Current.Web.Language : 1033);
+            uint lcid = SPContext.Current.Web != null ? SPContext.Current.Web.Language : 1033;
 
             //Retour de la ressource localisée
             return SPUtility.GetLocalizedString("$Resources:Talretec.SharePoint.News," + id, "Talretec.SharePoint.News", lcid);
