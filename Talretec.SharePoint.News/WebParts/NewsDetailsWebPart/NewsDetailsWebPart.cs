@@ -17,7 +17,7 @@ namespace Talretec.SharePoint.News.WebParts.NewsDetailsWebPart
     {
 
         /// <summary>
-        /// Déclaration deslla variable contenant le chemin du UserControl
+        /// Déclaration de la variable contenant le chemin du UserControl
         /// </summary>
         private const string _ascxPath = @"~/_CONTROLTEMPLATES/Talretec_News/NewsDetailsWebPartUserControl.ascx";
 

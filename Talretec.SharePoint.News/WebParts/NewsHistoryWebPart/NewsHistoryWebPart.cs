@@ -18,7 +18,7 @@ namespace Talretec.SharePoint.News.WebParts.NewsHistoryWebPart
     {
 
         /// <summary>
-        /// Déclaration deslla variable contenant le chemin du UserControl
+        /// Déclaration de la variable contenant le chemin du UserControl
         /// </summary>
         private const string _ascxPath = @"~/_CONTROLTEMPLATES/Talretec_News/NewsHistoryWebPartUserControl.ascx";
 
